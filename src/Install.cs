@@ -1,0 +1,57 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows;
+using System.Windows.Controls;
+using MahApps.Metro.Controls;
+using Ionic.Zip;
+using Microsoft.WindowsAPICodePack.Dialogs;
+using System.Media;
+
+namespace VBI
+{
+    static class Install
+    {
+        public static string outputPath;
+
+        /// <summary>
+        /// Runs on the UI thread and returns void; extraction runs on a worker task, so the page is
+        /// updated only after the await.
+        /// </summary>
+        public async static void Unfreeze()
+        {
+            Page4 page4 = MainWindow.pages["page4"] as Page4;
+
+            try
+            {
+                await Task.Factory.StartNew(() =>
+                {
+                    string exepath = Path.Combine(MainWindow.curPath, "bin", "notopen.zip");
+                    // Takes five characters starting at index 3, so VBPass needs at least 8
+                    // characters; shorter throws and reports as an error.
+                    string pass = Setting.VBPass.Substring(3, 5);
+                    // Entry names are read as Shift_JIS.
+                    using (ZipFile zip2 = new ZipFile(exepath, Encoding.GetEncoding("shift_jis")))
+                    {
+                        zip2.Password = pass;
+                        // Files already in the target are replaced without prompting.
+                        zip2.ExtractExistingFile = ExtractExistingFileAction.OverwriteSilently;
+                        zip2.ExtractAll(outputPath);
+                    }
+                });
+
+                page4.Complete();
+            }
+            catch
+            {
+                page4.Error();
+            }
+            finally
+            {
+                // Plays on success and failure alike.
+                SystemSounds.Asterisk.Play();
+            }
+        }
+    }
+}
