@@ -46,7 +46,7 @@ namespace VBI
 
             ChangeTheme(Setting.Color);
 
-            // Any other value leaves the resource culture and title unchanged.
+            // Any other value lets the user choose the culture in the Language window.
             switch (Setting.Language)
             {
                 case 0:
@@ -61,6 +61,10 @@ namespace VBI
                 case 2:
                     Properties.Resources.Culture = CultureInfo.GetCultureInfo("es-ES");
                     Title = "El UTAU sonido instalador";
+                    break;
+
+                default:
+                    new Language().ShowDialog();
                     break;
             }
         }
