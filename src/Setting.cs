@@ -25,9 +25,11 @@ namespace VBI
 
             XmlSerializer serializer = new XmlSerializer(typeof(List<object>));
             // Any missing file or bad content throws here; the caller catches it.
-            FileStream fs = new FileStream(filename, FileMode.Open);
-            List<object> systemSetting = serializer.Deserialize(fs) as List<object>;
-            fs.Close();
+            List<object> systemSetting;
+            using (FileStream fs = new FileStream(filename, FileMode.Open))
+            {
+                systemSetting = serializer.Deserialize(fs) as List<object>;
+            }
 
             VBPass = systemSetting[0] as string;
             VBName = systemSetting[1] as string;
