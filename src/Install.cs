@@ -27,17 +27,17 @@ namespace VBI
             {
                 await Task.Factory.StartNew(() =>
                 {
-                    string exepath = Path.Combine(MainWindow.curPath, "bin", "notopen.zip");
+                    string zipPath = Path.Combine(MainWindow.curPath, "bin", "notopen.zip");
                     // Takes five characters starting at index 3, so VBPass needs at least 8
                     // characters; shorter throws and reports as an error.
                     string pass = Setting.VBPass.Substring(3, 5);
                     // Entry names are read as Shift_JIS.
-                    using (ZipFile zip2 = new ZipFile(exepath, Encoding.GetEncoding("shift_jis")))
+                    using (ZipFile zip = new ZipFile(zipPath, Encoding.GetEncoding("shift_jis")))
                     {
-                        zip2.Password = pass;
+                        zip.Password = pass;
                         // Files already in the target are replaced without prompting.
-                        zip2.ExtractExistingFile = ExtractExistingFileAction.OverwriteSilently;
-                        zip2.ExtractAll(outputPath);
+                        zip.ExtractExistingFile = ExtractExistingFileAction.OverwriteSilently;
+                        zip.ExtractAll(outputPath);
                     }
                 });
 
