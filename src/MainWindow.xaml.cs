@@ -31,7 +31,7 @@ namespace VBI
             catch
             {
                 // Bilingual because no culture has been chosen yet.
-                MessageBoxResult result = MessageBox.Show(
+                MessageBox.Show(
                     "設定ファイルを読み込めないため、起動できません。\nA setting file can't be read.",
                     "",
                     MessageBoxButton.OK,

@@ -41,8 +41,7 @@ namespace VBI
             // Reuses the cached page so the agreement stays checked.
             if (!MainWindow.pages.ContainsKey("page2"))
             {
-                Page2 page2 = new Page2();
-                MainWindow.pages.Add("page2", page2);
+                MainWindow.pages.Add("page2", new Page2());
             }
             (Window.GetWindow(this) as MainWindow).MainFlame.Content = MainWindow.pages["page2"];
         }

@@ -30,8 +30,7 @@ namespace VBI
         {
             if (!MainWindow.pages.ContainsKey("page3"))
             {
-                Page3 page3 = new Page3();
-                MainWindow.pages.Add("page3", page3);
+                MainWindow.pages.Add("page3", new Page3());
             }
 
 

@@ -142,8 +142,7 @@ namespace VBI
         {
             if (!MainWindow.pages.ContainsKey("page4"))
             {
-                Page4 page4 = new Page4();
-                MainWindow.pages.Add("page4", page4);
+                MainWindow.pages.Add("page4", new Page4());
             }
 
             NavigationService.Navigate(MainWindow.pages["page4"]);

@@ -39,7 +39,7 @@ namespace VBI
         private void Close_Click(object sender, RoutedEventArgs e)
         {
             MessageBox.Show(Properties.Resources.p4t5, "", MessageBoxButton.OK, MessageBoxImage.Information);
-            (Application.Current.MainWindow as MainWindow).Close();
+            Application.Current.MainWindow.Close();
         }
     }
 }
