@@ -1,12 +1,7 @@
-using System;
 using System.IO;
 using System.Text;
 using System.Threading.Tasks;
-using System.Windows;
-using System.Windows.Controls;
-using MahApps.Metro.Controls;
 using Ionic.Zip;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using System.Media;
 
 namespace VBI

@@ -1,7 +1,6 @@
 using MahApps.Metro.Controls;
 using System.Globalization;
 using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Input;
 
 namespace VBI

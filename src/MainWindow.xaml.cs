@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Media;
 using System.IO;
 using MahApps.Metro.Controls;
-using System.Resources;
 using System.Globalization;
 
 namespace VBI

@@ -1,9 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using MahApps.Metro.Controls;
-using MahApps.Metro;
-using Ionic.Zip;
-using Microsoft.WindowsAPICodePack.Dialogs;
 
 namespace VBI
 {
