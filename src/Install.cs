@@ -14,7 +14,7 @@ namespace VBI
         /// Runs on the UI thread and returns void; extraction runs on a worker task, so the page is
         /// updated only after the await.
         /// </summary>
-        public async static void Unfreeze()
+        public async static void Extract()
         {
             Page4 page4 = MainWindow.pages["page4"] as Page4;
 

@@ -146,7 +146,7 @@ namespace VBI
 
             NavigationService.Navigate(MainWindow.pages["page4"]);
             // Not awaited; Page4 reports the result when it finishes.
-            Install.Unfreeze();
+            Install.Extract();
         }
 
         private void Back(object sender, RoutedEventArgs e)
